@@ -309,6 +309,7 @@ namespace OptimUtilsV4
             // 
             // button_Yes
             // 
+            this.button_Yes.BackColor = System.Drawing.SystemColors.Control;
             this.button_Yes.Location = new System.Drawing.Point(222, 222);
             this.button_Yes.Name = "button_Yes";
             this.button_Yes.Size = new System.Drawing.Size(75, 23);
@@ -319,6 +320,7 @@ namespace OptimUtilsV4
             // 
             // button_No
             // 
+            this.button_No.BackColor = System.Drawing.SystemColors.Control;
             this.button_No.Location = new System.Drawing.Point(109, 222);
             this.button_No.Name = "button_No";
             this.button_No.Size = new System.Drawing.Size(75, 23);

@@ -25,7 +25,7 @@ namespace OptimUtilsV4
         public static int Conc;
         public static string Serial = "";
         public static string Stat = "";
-        public static SerialPort Port = new SerialPort();
+        public static OptimPort Port = new OptimPort();
 
         public static byte[] COMAND_FIND = Encoding.ASCII.GetBytes("ID\r");
         public static byte[] COMAND_DATA = Encoding.ASCII.GetBytes("DT\r");
@@ -48,6 +48,20 @@ namespace OptimUtilsV4
         {
             public static string StringData = "";
             public static Int16 Int16Data = 0;
+        }
+
+        /// <summary>
+        /// The converter's port. Form1 reads each answer with ReadExisting, and after a refused 4 mA
+        /// or 20 mA request reads again on every tick with nothing left to read. .NET then gives "",
+        /// while Mono's SerialPort waits out ReadTimeout and throws, which ends the program.
+        /// </summary>
+        public class OptimPort : SerialPort
+        {
+            public new string ReadExisting()
+            {
+                if (BytesToRead == 0) return "";
+                return base.ReadExisting();
+            }
         }
 
         /// <summary>
@@ -74,7 +88,9 @@ namespace OptimUtilsV4
             {
                 foreach (string name in SerialPort.GetPortNames())
                 {
-                    SerialPort port = new SerialPort(name, 9600, Parity.None, 8, StopBits.One);
+                    // SerialPort's defaults: 9600 baud, 8 data bits, no parity, one stop bit.
+                    OptimPort port = new OptimPort();
+                    port.PortName = name;
                     // A port with nothing behind it must not hold up the search.
                     port.ReadTimeout = 500;
                     port.WriteTimeout = 500;
