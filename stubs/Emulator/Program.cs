@@ -29,6 +29,7 @@ namespace OptimUtilsV4.Emulator
             string serial = options["serial"];
             int gas = int.Parse(options["gas"]);
             int signal = int.Parse(options["signal"]);
+            int warmup = int.Parse(options["warmup"]);
             bool sensor = options["sensor"] != "off";
 
             int zero = 0;
@@ -56,7 +57,7 @@ namespace OptimUtilsV4.Emulator
                     Thread.Sleep(100);
                     continue;
                 }
-                bool hot = clock.Elapsed.TotalSeconds < int.Parse(options["warmup"]);
+                bool hot = clock.Elapsed.TotalSeconds < warmup;
                 string answer = "ER";
                 string state = "";
                 int value;
