@@ -64,8 +64,8 @@ namespace OptimUtilsV4
             this.label1 = new System.Windows.Forms.Label();
             this.Ob = new System.Windows.Forms.MaskedTextBox();
             this.NKPR = new System.Windows.Forms.MaskedTextBox();
-            this.label22 = new System.Windows.Forms.Label();
-            this.NKPRfg = new System.Windows.Forms.Label();
+            this.label_ObUnit = new System.Windows.Forms.Label();
+            this.label_NKPRUnit = new System.Windows.Forms.Label();
             this.Btn_Change = new System.Windows.Forms.Button();
             this.Btn_4ma = new System.Windows.Forms.Button();
             this.Btn_20ma = new System.Windows.Forms.Button();
@@ -349,8 +349,8 @@ namespace OptimUtilsV4
             // 
             this.tabPage1.BackColor = System.Drawing.SystemColors.Control;
             this.tabPage1.Controls.Add(this.Btn_Change);
-            this.tabPage1.Controls.Add(this.NKPRfg);
-            this.tabPage1.Controls.Add(this.label22);
+            this.tabPage1.Controls.Add(this.label_NKPRUnit);
+            this.tabPage1.Controls.Add(this.label_ObUnit);
             this.tabPage1.Controls.Add(this.NKPR);
             this.tabPage1.Controls.Add(this.Ob);
             this.tabPage1.Controls.Add(this.label1);
@@ -438,25 +438,25 @@ namespace OptimUtilsV4
             this.NKPR.TextMaskFormat = System.Windows.Forms.MaskFormat.IncludePromptAndLiterals;
             this.NKPR.TextChanged += new System.EventHandler(this.NKPR_TextChanged);
             // 
-            // label22
+            // label_ObUnit
             // 
-            this.label22.AutoSize = true;
-            this.label22.Font = new System.Drawing.Font("Consolas", 20.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.label22.Location = new System.Drawing.Point(19, 257);
-            this.label22.Name = "label22";
-            this.label22.Size = new System.Drawing.Size(60, 32);
-            this.label22.TabIndex = 17;
-            this.label22.Text = "%Об";
+            this.label_ObUnit.AutoSize = true;
+            this.label_ObUnit.Font = new System.Drawing.Font("Consolas", 20.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.label_ObUnit.Location = new System.Drawing.Point(19, 257);
+            this.label_ObUnit.Name = "label_ObUnit";
+            this.label_ObUnit.Size = new System.Drawing.Size(60, 32);
+            this.label_ObUnit.TabIndex = 17;
+            this.label_ObUnit.Text = "%Об";
             // 
-            // NKPRfg
+            // label_NKPRUnit
             // 
-            this.NKPRfg.AutoSize = true;
-            this.NKPRfg.Font = new System.Drawing.Font("Consolas", 20.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.NKPRfg.Location = new System.Drawing.Point(145, 258);
-            this.NKPRfg.Name = "NKPRfg";
-            this.NKPRfg.Size = new System.Drawing.Size(90, 32);
-            this.NKPRfg.TabIndex = 18;
-            this.NKPRfg.Text = "%НКПР";
+            this.label_NKPRUnit.AutoSize = true;
+            this.label_NKPRUnit.Font = new System.Drawing.Font("Consolas", 20.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.label_NKPRUnit.Location = new System.Drawing.Point(145, 258);
+            this.label_NKPRUnit.Name = "label_NKPRUnit";
+            this.label_NKPRUnit.Size = new System.Drawing.Size(90, 32);
+            this.label_NKPRUnit.TabIndex = 18;
+            this.label_NKPRUnit.Text = "%НКПР";
             // 
             // Btn_Change
             // 
@@ -585,8 +585,8 @@ namespace OptimUtilsV4
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabPage tabPage1;
         public System.Windows.Forms.Button Btn_Change;
-        private System.Windows.Forms.Label NKPRfg;
-        private System.Windows.Forms.Label label22;
+        private System.Windows.Forms.Label label_NKPRUnit;
+        private System.Windows.Forms.Label label_ObUnit;
         private System.Windows.Forms.MaskedTextBox NKPR;
         public System.Windows.Forms.MaskedTextBox Ob;
         private System.Windows.Forms.Label label1;
