@@ -240,8 +240,8 @@ namespace OptimUtilsV4
                             // Conc is in hundredths of a percent by volume, and NKPR is the lower
                             // explosive limit in the same units. For example, Conc = 220 with NKPR
                             // = 440 shows 2.20 %ОБ and 22000 / 440 = 50.00 %НКПР.
-                            label_Ob.Text = (((double)(Optim.Conc) / 100).ToString("F2") + " %ОБ");
-                            label_NKPR.Text = ((((float)(Optim.Conc * 100)) / (float)Optim.NKPR).ToString("F2") + " %НКПР");
+                            label_Ob.Text = ((double)Optim.Conc / 100).ToString("F2") + " %ОБ";
+                            label_NKPR.Text = ((float)(Optim.Conc * 100) / Optim.NKPR).ToString("F2") + " %НКПР";
                         }
                         if (Optim.NKPR == 440) label_Gas.Text = "Газ: метан";
                         else if (Optim.NKPR == 170) label_Gas.Text = "Газ: пропан";
@@ -276,8 +276,7 @@ namespace OptimUtilsV4
                         // ReadExisting again.
                         if (label_NKPR.Text == "установка нуля")
                         {
-                            string S = Optim.Port.ReadExisting();
-                            if (S.Contains("OK")) label_NKPR.Text = "Ноль установлен";
+                            if (Optim.Port.ReadExisting().Contains("OK")) label_NKPR.Text = "Ноль установлен";
                             else label_NKPR.Text = "ОШИБКА";
                         }
                         label_Ob.Text = "Результат:";
@@ -311,8 +310,7 @@ namespace OptimUtilsV4
                         // Same one-shot read guard as in case 7, keyed on the text set in case 8.
                         if (label_NKPR.Text == "калибровка")
                         {
-                            string S = Optim.Port.ReadExisting();
-                            if (S.Contains("OK")) label_NKPR.Text = "Откалиброван";
+                            if (Optim.Port.ReadExisting().Contains("OK")) label_NKPR.Text = "Откалиброван";
                             else label_NKPR.Text = "ОШИБКА";
                         }
                         label_Ob.Text = "Результат:";
@@ -349,8 +347,7 @@ namespace OptimUtilsV4
                         // Same one-shot read guard as in case 7, keyed on the text set in case 10.
                         if (label_NKPR.Text == "cмена газа")
                         {
-                            string S = Optim.Port.ReadExisting();
-                            if (S.Contains("OK")) label_NKPR.Text = "Газ сменён";
+                            if (Optim.Port.ReadExisting().Contains("OK")) label_NKPR.Text = "Газ сменён";
                             else label_NKPR.Text = "ОШИБКА";
                         }
                         label_Ob.Text = "Результат:";
@@ -731,7 +728,7 @@ namespace OptimUtilsV4
                 // The device takes the concentration as four digits with no decimal separator.
                 // Both ',' and '.' are removed to allow for either culture setting. For example,
                 // 2.2 is formatted as "02.20" and sent as "0220".
-                Optim.DataBase.StringData = (Convert.ToDouble(Ob.Text).ToString("00.00")).Replace(",", "");
+                Optim.DataBase.StringData = Convert.ToDouble(Ob.Text).ToString("00.00").Replace(",", "");
                 Optim.DataBase.StringData = Optim.DataBase.StringData.Replace(".", "");
                 Thread Calibr = new Thread(Optim.Calibr);
                 Calibr.IsBackground = true;
@@ -901,8 +898,7 @@ namespace OptimUtilsV4
             }
             Thread.Sleep(2000);
             // Any reply without "OK", including an empty one, is reported as an error.
-            string r = Optim.Port.ReadExisting();
-            if (r.Contains("OK")) label_Status.Text = "Сохранено";
+            if (Optim.Port.ReadExisting().Contains("OK")) label_Status.Text = "Сохранено";
             else label_Status.Text = "ОШИБКА";
             Btn_20ma.Enabled = true;
             Btn_4ma.Enabled = true;
